@@ -37,3 +37,4 @@ Engine.RunFrame();
 Engine.RunFrame();
 
 Debug.Log("-- rating link: " + AdNetwork.rateUsLink());
+AdNetworkID_IOS.sendFeedbackEmail(AdNetworkID_Android.EMAIL_SUBJECT + " " + AdNetworkID_Android.EMAIL_VERSION);

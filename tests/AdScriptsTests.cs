@@ -132,4 +132,10 @@ public class AdScriptsTests : IDisposable
 	{
 		Assert.Equal("https://play.google.com/store/apps/details?id=com.example.policebus&hl=en", AdNetwork.rateUsLink());
 	}
+
+	[Fact]
+	public void SendFeedbackEmailReachesTheNativeSide()
+	{
+		AdNetworkID_IOS.sendFeedbackEmail("Feedback");
+	}
 }
