@@ -12,8 +12,7 @@ public class AdmobBanner : MonoBehaviour
 	public static AdmobBanner instance()
 	{
 		if(_instance==null){
-			_instance = new AdmobBanner ();
-			_instance.InstentiateBanner();
+			_instance = new GameObject ().AddComponent<AdmobBanner> ();
 		}
 			
 		return _instance;

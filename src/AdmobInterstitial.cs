@@ -9,8 +9,7 @@ public class AdmobInterstitial : MonoBehaviour {
 	public static AdmobInterstitial instance() {
 		if(_instance == null)
 		{
-			_instance = new AdmobInterstitial();
-			_instance.instantiateInterstitital ();
+			_instance = new GameObject().AddComponent<AdmobInterstitial>();
 
 		}
 		return _instance;

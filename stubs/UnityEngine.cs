@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-#pragma warning disable CS0660, CS0661 // as in the engine, == also tells whether an object was destroyed
+#pragma warning disable CS0660, CS0661 // as in the engine, == also tells whether an object was destroyed, or is a component made with new
 	public class Object
 	{
 		internal bool destroyed;
@@ -29,7 +29,7 @@ namespace UnityEngine
 				gameObject.kept = true;
 		}
 
-		static bool IsNull(Object obj) => ReferenceEquals(obj, null) || obj.destroyed;
+		static bool IsNull(Object obj) => ReferenceEquals(obj, null) || obj.destroyed || obj is MonoBehaviour { gameObject: null };
 		public static bool operator ==(Object a, Object b) => IsNull(a) ? IsNull(b) : ReferenceEquals(a, b);
 		public static bool operator !=(Object a, Object b) => !(a == b);
 	}

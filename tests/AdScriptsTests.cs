@@ -64,6 +64,7 @@ public class AdScriptsTests : IDisposable
 		Engine.RunFrame();
 		AdNetwork.hideAdmob();
 		AssertInOrder("] Show", "HandleAdLoaded event received.", "] Hide");
+		Assert.Equal(1, Count("InstentiateBanner"));
 	}
 
 	[Fact]
