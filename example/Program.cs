@@ -28,7 +28,7 @@ Debug.Log("videoAdShown after GPAds' Awake: " + GameConstants.videoAdShown);
 Engine.RunFrame();
 Debug.Log($"first copy kept: {ads != null}; second copy destroyed: {secondBanner == null}");
 
-Debug.Log("-- ad unit ids left empty: once the ads are destroyed, new ones fail to load and request again each frame");
+Debug.Log("-- ad unit ids left empty: once the ads are destroyed, new ones fail to load; the banner requests again each frame");
 AdNetworkID_Android.AD_MOB_ID = AdNetworkID_Android.AD_MOB_INTERSTITIAL_ID = "";
 Object.Destroy(ads);
 AdNetwork.showAdMob();

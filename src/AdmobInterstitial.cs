@@ -82,7 +82,6 @@ public class AdmobInterstitial : MonoBehaviour {
 	public void HandleAdFailedToLoad(object sender, System.EventArgs args)
 	{
 		print("[AdmobInterstitial]->HandleAdFailedToLoad event received.");
-		requestInterstitial ();
 	}
 	
 	public void HandleAdOpened(object sender, System.EventArgs args)

@@ -88,12 +88,14 @@ public class AdScriptsTests : IDisposable
 	}
 
 	[Fact]
-	public void AFailedInterstitialLoadRequestsAgain()
+	public void AFailedInterstitialLoadIsNotRequestedAgain()
 	{
 		AdNetworkID_Android.AD_MOB_INTERSTITIAL_ID = "";
 		AdNetwork.showAdMobInterstitial();
 		Engine.RunFrame();
-		AssertInOrder("requestInterstitial ()", "->HandleAdFailedToLoad event received.", "requestInterstitial ()");
+		Engine.RunFrame();
+		Assert.Equal(1, Count("->HandleAdFailedToLoad event received."));
+		Assert.Equal(1, Count("requestInterstitial ()"));
 		Assert.Equal(0, Count("HandleAdOpened"));
 	}
 
