@@ -45,7 +45,7 @@ public class AdmobBanner : MonoBehaviour
 		this.bannerView = new BannerView(AdNetworkID_Android.AD_MOB_ID, AdSize.SmartBanner, AdPosition.Bottom);
 		
 		// The listed test devices get test ads instead of live ones.
-		AdRequest request = new AdRequest.Builder().AddTestDevice("SIMULATOR").AddTestDevice("D44D8DE76B0F185C06D40FA2F8FEC5D8").AddKeyword("unity").Build();
+		AdRequest request = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator).AddTestDevice("D44D8DE76B0F185C06D40FA2F8FEC5D8").AddKeyword("unity").Build();
 		// Load the banner with the request.
 		this.bannerView.LoadAd(request);
 		// Raised when an ad request has successfully loaded.
